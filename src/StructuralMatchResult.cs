@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+
+namespace Zalnovel.Ai
+{
+    public class StructuralMatchResult
+    {
+        internal readonly Dictionary<string, string> Values = new();
+
+        public string QueryPropertyValue(string name)
+        {
+            return Values.GetValueOrDefault(name);
+        }
+    }
+}
