@@ -34,7 +34,7 @@ namespace Zalnovel.Model
         public static MetaTextLine Parse(IEnumerable<string> lines)
         {
             var path = new List<MetaTextLine> { new MetaTextLine(-1, "") };
-            foreach (string line in lines.Where(line => line.Trim() != ""))
+            foreach (string line in lines.Where(text => text.Trim() != ""))
             {
                 var node = new MetaTextLine(line.Length - line.TrimStart('\t').Length, line);
                 path.RemoveAll(above => above.Level >= node.Level);
