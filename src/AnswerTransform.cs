@@ -15,10 +15,10 @@ namespace Zalnovel.Tools.HCL
 
             // The Message node is required for a match, while the Set, Store and Receive sections
             // below may be absent.
-            pattern.AddChildren<string>("<sm-node(Message)>", "<sm-*>");
-            pattern.AddChildren<string>("<sm-optional-section(Set)>", "<sm-*>");
-            pattern.AddChildren<string>("<sm-optional-section(Store)>", "<sm-*>");
-            pattern.AddChildren<string>("<sm-optional-section(Receive)>", "<sm-*>");
+            pattern.AddChildren("<sm-node(Message)>", "<sm-*>");
+            pattern.AddChildren("<sm-optional-section(Set)>", "<sm-*>");
+            pattern.AddChildren("<sm-optional-section(Store)>", "<sm-*>");
+            pattern.AddChildren("<sm-optional-section(Receive)>", "<sm-*>");
 
             return pattern;
         }
