@@ -16,7 +16,7 @@ namespace Zalnovel.Model
         public string Key { get; set; }
         public string KeyValue { get; set; }
         public int Level { get; }
-        public List<MetaTextLine> Children { get; } = new();
+        public List<MetaTextLine> Children { get; } = new List<MetaTextLine>();
 
         public MetaTextLine AddNode(string text)
         {
@@ -25,10 +25,10 @@ namespace Zalnovel.Model
             return node;
         }
 
-        public void AddChildren<T>(params T[] lines)
+        public void AddChildren(params string[] lines)
         {
-            foreach (T line in lines)
-                AddNode(line.ToString());
+            foreach (string line in lines)
+                AddNode(line);
         }
 
         public static MetaTextLine Parse(IEnumerable<string> lines)

@@ -4,7 +4,7 @@ namespace Zalnovel.Ai
 {
     public class StructuralMatchResult
     {
-        internal readonly Dictionary<string, string> Values = new();
+        internal readonly Dictionary<string, string> Values = new Dictionary<string, string>();
 
         public string QueryPropertyValue(string name)
         {
